@@ -1,0 +1,9 @@
+namespace KLP
+{
+	public class AnsAddFriends : AnsFriends
+	{
+		public AnsAddFriends() : base(AnsMessageType.AnsAddFriends) { }
+
+		public Error Result { get; set; }
+	}
+}

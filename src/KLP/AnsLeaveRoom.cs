@@ -1,0 +1,7 @@
+namespace KLP
+{
+	public class AnsLeaveRoom : AnsGateway
+	{
+		public AnsLeaveRoom() : base(AnsMessageType.AnsLeaveRoom) { }
+	}
+}

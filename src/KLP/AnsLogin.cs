@@ -1,0 +1,16 @@
+using System.Net.Sockets;
+
+namespace KLP
+{
+	public class AnsLogin : AnsGateway
+	{
+		private GSN gsn;
+
+		public AnsLogin() : base(AnsMessageType.AnsLogin) { }
+
+		public GSN    GSN              { set { this.gsn = value; } }
+		public string ip               { get; set; }
+		public int    port             { get; set; }
+		public string ContentResult    { get; set; }
+	}
+}

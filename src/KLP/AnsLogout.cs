@@ -1,0 +1,7 @@
+namespace KLP
+{
+	public class AnsLogout : AnsGateway
+	{
+		public AnsLogout() : base(AnsMessageType.AnsLogout) { }
+	}
+}

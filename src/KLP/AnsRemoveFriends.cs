@@ -1,0 +1,11 @@
+namespace KLP
+{
+	public class AnsRemoveFriends : AnsFriends
+	{
+		private Error error;
+
+		public AnsRemoveFriends() : base(AnsMessageType.AnsRemoveFriends) { }
+
+		public Error Result { set { this.error = value; } }
+	}
+}

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+
+namespace KLP
+{
+	public class AnsRoomInfoList : AnsLobby
+	{
+		private List<RoomInfo> roomInfos;
+
+		public AnsRoomInfoList() : base(AnsMessageType.AnsRoomInfoList) { }
+
+		public List<RoomInfo> RoomInfos
+		{
+			set { this.roomInfos = value; }
+		}
+	}
+}

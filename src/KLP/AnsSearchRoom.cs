@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+
+namespace KLP
+{
+	public class AnsSearchRoom : AnsLobby
+	{
+		private List<RoomInfo> roomInfos;
+
+		public AnsSearchRoom() : base(AnsMessageType.AnsSearchRoom) { }
+
+		public List<RoomInfo> RoomInfos
+		{
+			set { this.roomInfos = value; }
+		}
+	}
+}

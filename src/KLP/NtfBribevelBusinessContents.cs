@@ -1,0 +1,21 @@
+using System;
+
+namespace KLP
+{
+
+public class NtfBribevelBusinessContents : AnsWebGateway
+{
+    public NtfBribevelBusinessContents()
+        : base(AnsMessageType.NtfBribevelBusinessContents)
+    {
+    }
+
+    public Buffer BusinessContentsMessage
+    {
+        set { buffer = value; }
+    }
+
+    private Buffer buffer;
+}
+
+}

@@ -1,0 +1,47 @@
+namespace KLP
+{
+public class Pong : IMessage, IPrivateMessage
+{
+	public Pong()
+	{
+		this.messageCategory = MessageCategory.ClientToUserGateway;
+		this.messageType = PrivateMessageType.Pong;
+	}
+	
+	public PrivateMessageType MessageType
+	{
+		get
+		{
+			return messageType;
+		}
+	}
+	
+	public MessageCategory Category
+	{
+		get
+		{
+			return messageCategory;
+		}
+	}
+	
+	public RequestKey Key
+	{
+		get
+		{
+			return requestKey;
+		}
+		set
+		{
+			requestKey = value;
+		}
+	}
+	
+	public long TimeStamp { get; set; }
+	
+	private MessageCategory messageCategory;
+	private PrivateMessageType messageType;
+
+	private RequestKey requestKey;
+}
+
+}

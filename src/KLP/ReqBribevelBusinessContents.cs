@@ -1,0 +1,23 @@
+using System;
+
+namespace KLP
+{
+public class ReqBribevelBusinessContents : ReqWebGateway
+{
+    public ReqBribevelBusinessContents() : base(ReqMessageType.ReqBribevelBusinessContents)
+    {
+    }
+
+    public string URL
+    {
+        get;
+        set;
+    }
+
+    public Buffer BusineesContentsMessage
+    {
+        get;
+        set;
+    }
+}
+}

@@ -1,0 +1,11 @@
+namespace KLP
+{
+public class ReqCategoryList : ReqLobby
+{
+    public ReqCategoryList()
+        : base(ReqMessageType.ReqCategoryList)
+    {
+    }
+}
+
+}

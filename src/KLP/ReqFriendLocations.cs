@@ -1,0 +1,11 @@
+namespace KLP
+{
+public class ReqFriendLocations : ReqFriends
+{
+	public ReqFriendLocations()
+		: base(ReqMessageType.ReqFriendLocations)
+	{
+	}
+}
+
+}

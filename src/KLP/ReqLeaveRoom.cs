@@ -1,0 +1,11 @@
+namespace KLP
+{
+public class ReqLeaveRoom : ReqGateway
+{
+    public ReqLeaveRoom()
+        : base(ReqMessageType.ReqLeaveRoom)
+    {
+    }
+}
+
+}
