@@ -7,8 +7,8 @@ namespace KLP
 
 		public AnsCreateAndJoinRoom() : base(AnsMessageType.AnsCreateAndJoinRoom) { }
 
-		public CategoryID CategoryID { set { this.categoryID = value; } }
-		public RoomID     RoomID     { set { this.roomID = value; } }
+		public CategoryID CategoryID { get { return this.categoryID; } set { this.categoryID = value; } }
+		public RoomID     RoomID     { get { return this.roomID; } set { this.roomID = value; } }
 		
 		public ContentsErrorCode ContentsErrorCode { get; set; }
 	}

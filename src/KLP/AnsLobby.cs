@@ -31,6 +31,7 @@ namespace KLP
 
 		public Error Result
 		{
+			get { return this.error; }
 			set { this.error = value; }
 		}
 	}

@@ -8,7 +8,7 @@ namespace KLP
 
 		public AnsLogin() : base(AnsMessageType.AnsLogin) { }
 
-		public GSN    GSN              { set { this.gsn = value; } }
+		public GSN    GSN              { get { return this.gsn; } set { this.gsn = value; } }
 		public string ip               { get; set; }
 		public int    port             { get; set; }
 		public string ContentResult    { get; set; }

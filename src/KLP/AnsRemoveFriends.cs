@@ -6,6 +6,6 @@ namespace KLP
 
 		public AnsRemoveFriends() : base(AnsMessageType.AnsRemoveFriends) { }
 
-		public Error Result { set { this.error = value; } }
+		public Error Result { get { return this.error; } set { this.error = value; } }
 	}
 }

@@ -10,6 +10,7 @@ namespace KLP
 
 		public List<RoomInfo> RoomInfos
 		{
+			get { return this.roomInfos; }
 			set { this.roomInfos = value; }
 		}
 	}

@@ -6,6 +6,6 @@ namespace KLP
 
 		public AnsUpdateFriends() : base(AnsMessageType.AnsUpdateFriends) { }
 
-		public Error Result { set { this.error = value; } }
+		public Error Result { get { return this.error; } set { this.error = value; } }
 	}
 }

@@ -7,7 +7,7 @@ using System;
 
 namespace KLP
 {
-	public class EnumConverter
+	public static class EnumConverter
 	{
 		public static Int16 ConvertToInt16(System.Enum origin)
 		{	
@@ -48,7 +48,7 @@ namespace KLP
 		/// <summary>
 		/// Converts by numeric value, so values that T does not define are not rejected.
 		/// </summary>
-		public static T GetEnum<T> (Int16 value)
+		public static T GetEnum<T> (this Int16 value)
 		{
 			return (T) System.Enum.ToObject(typeof(T), value);
 		}

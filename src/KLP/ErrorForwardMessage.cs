@@ -1,6 +1,6 @@
 /*
- * A gateway answer of type ErrorForwardMessage. It records the server type and the server's
- * message buffer through write-only setters, so nothing in this class reads them back.
+ * A gateway answer of type ErrorForwardMessage. It carries the server type and the server's
+ * message buffer as read-write properties.
  */
 using System;
 
@@ -18,6 +18,7 @@ namespace KLP
 
         public Int32 ServerType 
         { 
+	        get { return this.serverType; }
 	        set 
 	        {
 		        this.serverType = value;
@@ -27,6 +28,7 @@ namespace KLP
 
         public Buffer ServerMessage 
         { 
+	        get { return this.serverMessage; }
 	        set 
 	        {
 		        this.serverMessage = value;

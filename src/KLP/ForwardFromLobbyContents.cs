@@ -1,6 +1,6 @@
 /*
- * A lobby answer of type ForwardFromLobbyContents. It stores a contents buffer through a
- * write-only setter and has no getter for it.
+ * A lobby answer of type ForwardFromLobbyContents that carries a contents buffer as a read-write
+ * property.
  */
 using System;
 
@@ -17,6 +17,7 @@ namespace KLP
 
         public Buffer ContentsMessage 
         { 
+	        get { return this.contentsMessage; }
 	        set 
 	        {
 		        this.contentsMessage = value;

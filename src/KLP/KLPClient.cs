@@ -102,7 +102,7 @@ namespace KLP
             }
         }
 
-        private KLPEventCallback SafeEventCallback
+        public KLPEventCallback SafeEventCallback
         {
             set
             {
@@ -121,7 +121,7 @@ namespace KLP
 	    {
             if (connectionManager != null)
             {
-                this.connectionManager.TryClose(close: false);
+                this.connectionManager.TryClose(graceful: false);
             }
 	    }
 
@@ -499,7 +499,7 @@ namespace KLP
 			this.Logger.Info("Client requested close");
             if (this.connectionManager != null)
             {
-                this.connectionManager.TryClose(close: graceful);
+                this.connectionManager.TryClose(graceful: graceful);
             }
         }
 

@@ -12,6 +12,7 @@ public class NtfBribevelBusinessContents : AnsWebGateway
 
     public Buffer BusinessContentsMessage
     {
+        get { return buffer; }
         set { buffer = value; }
     }
 

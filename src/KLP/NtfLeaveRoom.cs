@@ -9,6 +9,7 @@ public class NtfLeaveRoom : NtfMessage
 
     public RemoveUserReason Reason
     {
+        get { return reason; }
         set { reason = value; }
     }
 

@@ -16,6 +16,7 @@ public class PingPongSender
 	{
 		Pong requestPong = new Pong();
 		
+		requestPong.TimeStamp = timeStamp;
 		client.Send(requestPong);
 	}
 }

@@ -10,29 +10,29 @@ namespace KLP
     {
         static public TBase RequestThriftMessage(short category, short type)
         {
-            MessageCategory msg_cate = category.GetEnum<MessageCategory>();
+            bridetia.klp.protocol.MessageCategory msg_cate = category.GetEnum<bridetia.klp.protocol.MessageCategory>();
             switch (msg_cate) {
-                case MessageCategory.kClientToUserGateway: {
+                case bridetia.klp.protocol.MessageCategory.kClientToUserGateway: {
                     bridetia.klp.protocol.client_to_user_gateway.MessageType msg_type = type.GetEnum<bridetia.klp.protocol.client_to_user_gateway.MessageType>();
                     return ToUserGatewayThrift(msg_type);
                 }
-                case MessageCategory.kClientToLobby: {
+                case bridetia.klp.protocol.MessageCategory.kClientToLobby: {
                     bridetia.klp.protocol.client_to_lobby.MessageType msg_type = type.GetEnum<bridetia.klp.protocol.client_to_lobby.MessageType>();
                     return ToLobbyThrift(msg_type);
                 }
-                case MessageCategory.kClientToRoom: {
+                case bridetia.klp.protocol.MessageCategory.kClientToRoom: {
                     bridetia.klp.protocol.client_to_room.MessageType msg_type = type.GetEnum<bridetia.klp.protocol.client_to_room.MessageType>();
                     return ToRoomThrift(msg_type);
                 }
-				case MessageCategory.kClientToWebGateway: {
+				case bridetia.klp.protocol.MessageCategory.kClientToWebGateway: {
 					bridetia.klp.protocol.client_to_web_gateway.MessageType msg_type = type.GetEnum<bridetia.klp.protocol.client_to_web_gateway.MessageType>();
 					return ToWebGatewayThrift(msg_type);
 				}
-                case MessageCategory.kContentsToContents: {
+                case bridetia.klp.protocol.MessageCategory.kContentsToContents: {
                     bridetia.klp.protocol.contents_to_contents.MessageType msg_type = type.GetEnum<bridetia.klp.protocol.contents_to_contents.MessageType>();
                     return ToContentsToContentsThrift(msg_type);
                 }
-                case MessageCategory.kClientToFriends: {
+                case bridetia.klp.protocol.MessageCategory.kClientToFriends: {
                     bridetia.klp.protocol.client_to_friends.MessageType msg_type = type.GetEnum<bridetia.klp.protocol.client_to_friends.MessageType>();
                     return ToFriendsThrift(msg_type);
                 }
@@ -43,29 +43,29 @@ namespace KLP
 
         static public TBase AnswerThriftMessage(short category, short type)
         {
-            MessageCategory msg_cate = category.GetEnum<MessageCategory>();
+            bridetia.klp.protocol.MessageCategory msg_cate = category.GetEnum<bridetia.klp.protocol.MessageCategory>();
             switch (msg_cate) {
-                case MessageCategory.kUserGatewayToClient: {
+                case bridetia.klp.protocol.MessageCategory.kUserGatewayToClient: {
                     bridetia.klp.protocol.user_gateway_to_client.MessageType msg_type = type.GetEnum<bridetia.klp.protocol.user_gateway_to_client.MessageType>();
                     return FromUserGatewayThrift (msg_type);
                 }
-                case MessageCategory.kLobbyToClient: {
+                case bridetia.klp.protocol.MessageCategory.kLobbyToClient: {
                     bridetia.klp.protocol.lobby_to_client.MessageType msg_type = type.GetEnum<bridetia.klp.protocol.lobby_to_client.MessageType>();
                     return FromLobbyThrift(msg_type);
                 }
-                case MessageCategory.kRoomToClient: {
+                case bridetia.klp.protocol.MessageCategory.kRoomToClient: {
                     bridetia.klp.protocol.room_to_client.MessageType msg_type = type.GetEnum<bridetia.klp.protocol.room_to_client.MessageType>();
                     return FromRoomThrift(msg_type);
                 }
-				case MessageCategory.kWebGatewayToClient: {
+				case bridetia.klp.protocol.MessageCategory.kWebGatewayToClient: {
 					bridetia.klp.protocol.web_gateway_to_client.MessageType msg_type = type.GetEnum<bridetia.klp.protocol.web_gateway_to_client.MessageType>();
 					return FromWebGatewayThrift(msg_type);
 				}
-                case MessageCategory.kContentsToContents: {
+                case bridetia.klp.protocol.MessageCategory.kContentsToContents: {
                     bridetia.klp.protocol.contents_to_contents.MessageType msg_type = type.GetEnum<bridetia.klp.protocol.contents_to_contents.MessageType>();
                     return FromContentsToContentsThrift(msg_type);
                 }
-                case MessageCategory.kFriendsToClient: {
+                case bridetia.klp.protocol.MessageCategory.kFriendsToClient: {
                     bridetia.klp.protocol.friends_to_client.MessageType msg_type = type.GetEnum<bridetia.klp.protocol.friends_to_client.MessageType>();
                     return FromFriendsThrift(msg_type);
                 }
@@ -80,40 +80,40 @@ namespace KLP
         {
             switch (type) {
                 case bridetia.klp.protocol.client_to_user_gateway.MessageType.kReqVersion: {
-                    return new ReqVersion();
+                    return new bridetia.klp.protocol.client_to_user_gateway.ReqVersion();
                 }
                 case bridetia.klp.protocol.client_to_user_gateway.MessageType.kReqLogin: {
-                    return new ReqLogin ();
+                    return new bridetia.klp.protocol.client_to_user_gateway.ReqLogin ();
                 }
                 case bridetia.klp.protocol.client_to_user_gateway.MessageType.kReqLogout: {
-                    return new ReqLogout ();
+                    return new bridetia.klp.protocol.client_to_user_gateway.ReqLogout ();
                 }
                 case bridetia.klp.protocol.client_to_user_gateway.MessageType.kForwardMessage: {
-                    return new ForwardMessage ();
+                    return new bridetia.klp.protocol.client_to_user_gateway.ForwardMessage ();
                 }
                 case bridetia.klp.protocol.client_to_user_gateway.MessageType.kPong: {
-                    return new Pong ();
+                    return new bridetia.klp.protocol.client_to_user_gateway.Pong ();
                 }
                 case bridetia.klp.protocol.client_to_user_gateway.MessageType.kPing: {
-                    return new Ping ();
+                    return new bridetia.klp.protocol.client_to_user_gateway.Ping ();
                 }
                 case bridetia.klp.protocol.client_to_user_gateway.MessageType.kNtfPause: {
-                    return new NtfPause ();
+                    return new bridetia.klp.protocol.client_to_user_gateway.NtfPause ();
                 }
                 case bridetia.klp.protocol.client_to_user_gateway.MessageType.kNtfResume: {
-                    return new NtfResume ();
+                    return new bridetia.klp.protocol.client_to_user_gateway.NtfResume ();
                 }
                 case bridetia.klp.protocol.client_to_user_gateway.MessageType.kReqCreateAndJoinRoom: {
-                    return new ReqCreateAndJoinRoom ();
+                    return new bridetia.klp.protocol.client_to_user_gateway.ReqCreateAndJoinRoom ();
                 }
                 case bridetia.klp.protocol.client_to_user_gateway.MessageType.kReqJoinRoom: {
-                    return new ReqJoinRoom ();
+                    return new bridetia.klp.protocol.client_to_user_gateway.ReqJoinRoom ();
                 }
                 case bridetia.klp.protocol.client_to_user_gateway.MessageType.kReqRandomJoinRoom: {
-                    return new ReqRandomJoinRoom ();
+                    return new bridetia.klp.protocol.client_to_user_gateway.ReqRandomJoinRoom ();
                 }
                 case bridetia.klp.protocol.client_to_user_gateway.MessageType.kReqLeaveRoom: {
-                    return new ReqLeaveRoom ();
+                    return new bridetia.klp.protocol.client_to_user_gateway.ReqLeaveRoom ();
                 }
             }
             return null;

@@ -1,0 +1,11 @@
+namespace KLP
+{
+public class ReqLogout : ReqGateway
+{
+    public ReqLogout()
+        : base(ReqMessageType.ReqLogout)
+    {
+    }
+}
+
+}

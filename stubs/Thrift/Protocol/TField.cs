@@ -1,0 +1,19 @@
+/*
+ * Stand-in for the Thrift C# runtime: a field header, its name, type and id.
+ */
+namespace Thrift.Protocol
+{
+	public struct TField
+	{
+		public TField(string name, TType type, short id)
+		{
+			Name = name;
+			Type = type;
+			ID = id;
+		}
+
+		public string Name { get; set; }
+		public TType Type { get; set; }
+		public short ID { get; set; }
+	}
+}
