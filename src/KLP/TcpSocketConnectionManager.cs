@@ -224,11 +224,11 @@ namespace KLP
                         client.Logger.Info ("connected to:" + endPoint.Address.ToString ());
                         KLPEvent kevent;
                         socketConditionManager.Activate ();
+                        sender = new MessageSender (client, socketConditionManager, socket);
+                        receiver = new MessageReceiver (client, socketConditionManager, socket);
                         if (KLPEventFactory.MakeKLPEvent (KLPEventType.Connected, socket.RemoteEndPoint, out kevent) && !SafeIsReconnect) {
                             client.PushEvent (kevent);
                         }
-                        sender = new MessageSender (client, socketConditionManager, socket);
-                        receiver = new MessageReceiver (client, socketConditionManager, socket);
                         EndTryConnect (connectResult);  
                         return;
                     } else {

@@ -4,7 +4,8 @@
  * Connected, ErrorConnect and Disconnected events, sends through a MessageSender on the WebSocket
  * (one binary message a frame, with no length field) and hands each received message to
  * MessageReceiver.MessageDeserializeAndHandle. A reconnect closes the socket, connects to the new
- * URL and resends the stored login.
+ * URL and resends the stored login. Like the TCP manager it waits one second for a connect, and
+ * WebSocketSharp's own log goes to the client's logger at the Debug level.
  */
 using System;
 using System.Collections.Generic;
@@ -18,6 +19,7 @@ namespace KLP
     public class WebSocketConnectionManager:IConnectionManager
     {
         static string SCHEME = "ws";
+        private const int timeOut = 1000;
 
         private SocketConditionManager socketConditionManager;
         private KLPClient client;
@@ -161,6 +163,8 @@ namespace KLP
                     int port;
                     KLPClient.ConvertUrlToIp (url, out host, out port);
                     WebSocket webSocket = new WebSocket (url);
+                    webSocket.WaitTime = TimeSpan.FromMilliseconds (timeOut);
+                    webSocket.Log.Output = (data, file) => client.Logger.Debug (data.Message);
                     webSocket.OnMessage += OnMessage;
                     webSocket.OnClose += OnClose;
                     socket = webSocket;
@@ -169,11 +173,11 @@ namespace KLP
                         client.Logger.Info ("connected to:" + url);
                         KLPEvent kevent;
                         socketConditionManager.Activate ();
+                        sender = new MessageSender (client, socketConditionManager, webSocket);
                         IPEndPoint endPoint = new IPEndPoint (Dns.GetHostAddresses (host)[0], port);
                         if (KLPEventFactory.MakeKLPEvent (KLPEventType.Connected, endPoint, out kevent) && !SafeIsReconnect) {
                             client.PushEvent (kevent);
                         }
-                        sender = new MessageSender (client, socketConditionManager, webSocket);
                         EndTryConnect (null);
                         return;
                     } else {

@@ -280,6 +280,10 @@ namespace KLPServer
 
 		private void Join(Session session, Room room)
 		{
+			if (session.Room == room)
+			{
+				return;
+			}
 			if (session.Room != null)
 			{
 				Leave(session);

@@ -9,6 +9,16 @@ using Xunit;
 
 namespace KLP.Tests
 {
+	internal static class ThreadPoolSetup
+	{
+		/// <summary>
+		/// Tests run side by side, and their servers and clients hold pool threads; without spare
+		/// threads a connect's completion can wait past the client's one-second connect wait.
+		/// </summary>
+		[System.Runtime.CompilerServices.ModuleInitializer]
+		internal static void Initialize() => ThreadPool.SetMinThreads(32, 32);
+	}
+
 	/// <summary>
 	/// A stand-in server on ports the system picks, with the lines it logs.
 	/// </summary>
