@@ -1,0 +1,33 @@
+using KLP;
+using Xunit;
+using perr = bridetia.klp.protocol.error;
+
+namespace KLP.Tests
+{
+	public class RuleTests
+	{
+		[Fact]
+		public void ProtocolErrorsConvertByNameAndUnknownOnesBecomeInternal()
+		{
+			Error notExist = ErrorConverter.Convert(new perr.Error { Error_code = perr.ErrorCode.kNotExist, Error_string = "no room" });
+			Assert.Equal(ErrorCode.NotExist, notExist.Code);
+			Assert.Equal("no room", notExist.ErrorString);
+			Assert.Equal(ErrorCode.Internal, ErrorConverter.Convert(new perr.Error { Error_code = perr.ErrorCode.kNoExistUser }).Code);
+		}
+
+		[Fact]
+		public void FramesTooShortOrOfUnknownTypeAreRefused()
+		{
+			Assert.Null(Datagram.Deserialize(new byte[] { 0, 2, 0 }, 3));
+			Datagram empty = Datagram.Deserialize(new byte[] { 0, 2, 0, 11 }, 4);
+			Assert.Equal(2, empty.Category);
+			Assert.Equal(11, empty.Type);
+			Assert.Empty(empty.GetBody());
+
+			KLPClient client = (KLPClient)KLPClient.CreateClient();
+			byte[] unknown = Datagram.Serialize(new Datagram(99, 1, new byte[] { 0 }));
+			Assert.False(MessageReceiver.MessageDeserializeAndHandle(client, unknown, unknown.Length));
+			Assert.Null(client.PopEvent());
+		}
+	}
+}
