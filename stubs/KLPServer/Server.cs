@@ -51,7 +51,7 @@ namespace KLPServer
 
 			WsPort = settings.WsPort != 0 ? settings.WsPort : FreePort();
 			wsServer = new WebSocketServer(IPAddress.Loopback, WsPort);
-			wsServer.AddWebSocketService<WsSession>("/", () => new WsSession(this));
+			wsServer.AddWebSocketService<WsSession>("/", behavior => behavior.Server = this);
 			wsServer.Start();
 
 			if (settings.PingIntervalSeconds > 0)

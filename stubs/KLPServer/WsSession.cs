@@ -8,31 +8,27 @@ namespace KLPServer
 {
 	public class WsSession : WebSocketBehavior
 	{
-		private readonly Server server;
 		private Session session;
 
-		public WsSession(Server server)
-		{
-			this.server = server;
-		}
+		public Server Server { get; set; }
 
 		protected override void OnOpen()
 		{
 			session = new Session("ws", frame => Send(frame), () => Context.WebSocket.Close());
-			server.Open(session);
+			Server.Open(session);
 		}
 
 		protected override void OnMessage(MessageEventArgs e)
 		{
 			if (e.IsBinary)
 			{
-				server.Receive(session, e.RawData);
+				Server.Receive(session, e.RawData);
 			}
 		}
 
 		protected override void OnClose(CloseEventArgs e)
 		{
-			server.Closed(session);
+			Server.Closed(session);
 		}
 	}
 }
