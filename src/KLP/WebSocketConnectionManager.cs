@@ -24,9 +24,7 @@ namespace KLP
         private SocketConditionManager socketConditionManager;
         private KLPClient client;
         private WebSocket socket;
-        private Thread connectThread;
         private Thread disconnectThread;
-        private Thread reconnectThread;
         private MessageSender sender;
 
         private object connectLock = new Object();
@@ -70,7 +68,7 @@ namespace KLP
                     Queue<string> que = new Queue<string> (urls);
                     RandomRotateQueue (ref que);
                     try {
-                        connectThread = new Thread (new ParameterizedThreadStart (Connecting));
+                        Thread connectThread = new Thread (new ParameterizedThreadStart (Connecting));
                         connectThread.Priority = ThreadPriority.Highest;
                         connectThread.Name = "KLPWebSocketConnectThread";
                         connectThread.Start (que);
@@ -102,7 +100,7 @@ namespace KLP
             socketConditionManager.SetReconnect ();
             lock (reconnectLock) {
                 try {
-                    reconnectThread = new Thread (new ParameterizedThreadStart (Reconnecting));
+                    Thread reconnectThread = new Thread (new ParameterizedThreadStart (Reconnecting));
                     reconnectThread.Priority = ThreadPriority.Highest;
                     reconnectThread.Name = "KLPWebSocketReconnectThread";
                     reconnectThread.Start (reconnectUrl);
