@@ -16,7 +16,6 @@ using System.Threading;
 using KLP;
 using Thrift.Protocol;
 using Thrift.Transport;
-using WebSocketSharp.Server;
 
 namespace KLPServer
 {
@@ -29,7 +28,7 @@ namespace KLPServer
 		private readonly object stateLock = new object();
 		private readonly List<Session> sessions = new List<Session>();
 		private TcpListener tcpListener;
-		private WebSocketServer wsServer;
+		private HttpListener wsListener;
 		private Timer pingTimer;
 
 		public int TcpPort { get; private set; }
@@ -50,9 +49,10 @@ namespace KLPServer
 			new Thread(AcceptTcp) { IsBackground = true }.Start();
 
 			WsPort = settings.WsPort != 0 ? settings.WsPort : FreePort();
-			wsServer = new WebSocketServer(IPAddress.Loopback, WsPort);
-			wsServer.AddWebSocketService<WsSession>("/", behavior => behavior.Server = this);
-			wsServer.Start();
+			wsListener = new HttpListener();
+			wsListener.Prefixes.Add("http://127.0.0.1:" + WsPort + "/");
+			wsListener.Start();
+			new Thread(AcceptWs) { IsBackground = true }.Start();
 
 			if (settings.PingIntervalSeconds > 0)
 			{
@@ -69,7 +69,7 @@ namespace KLPServer
 				pingTimer.Dispose();
 			}
 			tcpListener.Stop();
-			wsServer.Stop();
+			wsListener.Close();
 			lock (stateLock)
 			{
 				foreach (Session session in sessions.ToArray())
@@ -105,6 +105,23 @@ namespace KLPServer
 				Session session = new Session("tcp", frame => SendTcp(socket, frame), () => socket.Close());
 				Open(session);
 				new Thread(() => ReadTcp(socket, session)) { IsBackground = true }.Start();
+			}
+		}
+
+		private void AcceptWs()
+		{
+			while (true)
+			{
+				HttpListenerContext context;
+				try
+				{
+					context = wsListener.GetContext();
+				}
+				catch (Exception)
+				{
+					return;
+				}
+				new Thread(() => WsSession.Serve(this, context)) { IsBackground = true }.Start();
 			}
 		}
 

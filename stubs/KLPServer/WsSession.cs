@@ -1,34 +1,103 @@
 /*
- * Stand-in for the game's servers: a WebSocket connection, one binary message a frame.
+ * Stand-in for the game's servers: a WebSocket connection, one binary message a frame, on the
+ * runtime's own System.Net.WebSockets (HttpListener accepts it).
  */
-using WebSocketSharp;
-using WebSocketSharp.Server;
+using System;
+using System.IO;
+using System.Net;
+using System.Net.WebSockets;
+using System.Threading;
 
 namespace KLPServer
 {
-	public class WsSession : WebSocketBehavior
+	public class WsSession
 	{
-		private Session session;
+		private readonly Server server;
+		private readonly WebSocket webSocket;
+		private readonly Session session;
 
-		public Server Server { get; set; }
-
-		protected override void OnOpen()
+		private WsSession(Server server, WebSocket webSocket)
 		{
-			session = new Session("ws", frame => Send(frame), () => Context.WebSocket.Close());
-			Server.Open(session);
+			this.server = server;
+			this.webSocket = webSocket;
+			session = new Session("ws", Send, Close);
 		}
 
-		protected override void OnMessage(MessageEventArgs e)
+		/// <summary>
+		/// Accepts the WebSocket of one request and serves it until it closes.
+		/// </summary>
+		public static void Serve(Server server, HttpListenerContext context)
 		{
-			if (e.IsBinary)
+			if (!context.Request.IsWebSocketRequest)
 			{
-				Server.Receive(session, e.RawData);
+				context.Response.StatusCode = 400;
+				context.Response.Close();
+				return;
 			}
+			WebSocket webSocket;
+			try
+			{
+				webSocket = context.AcceptWebSocketAsync(null).GetAwaiter().GetResult().WebSocket;
+			}
+			catch (Exception)
+			{
+				return;
+			}
+			new WsSession(server, webSocket).Run();
 		}
 
-		protected override void OnClose(CloseEventArgs e)
+		private void Run()
 		{
-			Server.Closed(session);
+			server.Open(session);
+			byte[] buffer = new byte[8192];
+			try
+			{
+				while (true)
+				{
+					MemoryStream message = new MemoryStream();
+					WebSocketReceiveResult result;
+					do
+					{
+						result = webSocket.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None).GetAwaiter().GetResult();
+						message.Write(buffer, 0, result.Count);
+					}
+					while (!result.EndOfMessage);
+
+					if (result.MessageType == WebSocketMessageType.Close)
+					{
+						break;
+					}
+					if (result.MessageType == WebSocketMessageType.Binary)
+					{
+						server.Receive(session, message.ToArray());
+					}
+				}
+				webSocket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, null, CancellationToken.None).Wait(1000);
+			}
+			catch (Exception)
+			{
+			}
+			webSocket.Dispose();
+			server.Closed(session);
+		}
+
+		private void Send(byte[] frame)
+		{
+			webSocket.SendAsync(new ArraySegment<byte>(frame), WebSocketMessageType.Binary, true, CancellationToken.None).GetAwaiter().GetResult();
+		}
+
+		/// <summary>
+		/// Starts the closing handshake; the receive loop ends when the client answers it.
+		/// </summary>
+		private void Close()
+		{
+			try
+			{
+				webSocket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, null, CancellationToken.None).Wait(1000);
+			}
+			catch (Exception)
+			{
+			}
 		}
 	}
 }
