@@ -28,12 +28,6 @@ namespace KLPServer
 		/// </summary>
 		public static void Serve(Server server, HttpListenerContext context)
 		{
-			if (!context.Request.IsWebSocketRequest)
-			{
-				context.Response.StatusCode = 400;
-				context.Response.Close();
-				return;
-			}
 			WebSocket webSocket;
 			try
 			{
@@ -72,11 +66,11 @@ namespace KLPServer
 						server.Receive(session, message.ToArray());
 					}
 				}
-				webSocket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, null, CancellationToken.None).Wait(1000);
 			}
 			catch (Exception)
 			{
 			}
+			Close();
 			webSocket.Dispose();
 			server.Closed(session);
 		}
@@ -87,7 +81,7 @@ namespace KLPServer
 		}
 
 		/// <summary>
-		/// Starts the closing handshake; the receive loop ends when the client answers it.
+		/// Sends the closing handshake: it starts one, or answers the client's.
 		/// </summary>
 		private void Close()
 		{
