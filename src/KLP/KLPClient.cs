@@ -331,6 +331,11 @@ namespace KLP
             lock(eventQueueLock)
             {
                 isFull = eventQueue.IsFull;
+                if (isFull)
+                {
+                    // A pop before the queue filled left the signal set; only a later pop counts.
+                    klpPopEvent.Reset();
+                }
             }
             return isFull ? klpPopEvent.WaitOne() : true;
         }
@@ -448,7 +453,7 @@ namespace KLP
 		/// </summary>
 		public bool Send(IRequest request)
 	    {
-			if (request.MessageType == ReqMessageType.ReqLogin)
+			if (request != null && request.MessageType == ReqMessageType.ReqLogin)
 			{
                 this.logger.Trace("Store user login info for reconnecting");
 				this.userInfo = request as ReqLogin;

@@ -96,8 +96,8 @@ namespace KLP
 	    }
 	    
 		/// <summary>
-		/// Only SocketException is caught here. Any other exception rethrown here propagates out of
-		/// this method and out of KLPEventFactory.
+		/// Sorts the exception as SetErrorConnectEvent does: a SocketException keeps its ErrorCode,
+		/// and any other exception is reported with code 1.
 		/// </summary>
 		public void SetErrorReceiveEvent(Exception exception)
         {
@@ -109,11 +109,15 @@ namespace KLP
             {
 				SetError(KLPEventType.ErrorRecv, ex.ErrorCode, ex.Message);
             }
+			catch (Exception ex)
+            {
+				SetError(KLPEventType.ErrorRecv, 1, ex.Message);
+            }
         }
 	    
 		/// <summary>
-		/// Only SocketException is caught here. Any other exception propagates to the caller, as in
-		/// the receive case.
+		/// Sorts the exception as in the receive case: a SocketException keeps its ErrorCode, and
+		/// any other exception is reported with code 1.
 		/// </summary>
 		public void SetErrorSendEvent(Exception exception)
 	    {
@@ -124,6 +128,10 @@ namespace KLP
 		    catch (SocketException ex)
 		    {
 			    SetError(KLPEventType.ErrorSend, ex.ErrorCode, ex.Message);
+		    }
+		    catch (Exception ex)
+		    {
+			    SetError(KLPEventType.ErrorSend, 1, ex.Message);
 		    }
 	    }
 

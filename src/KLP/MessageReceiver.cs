@@ -87,6 +87,8 @@ public class MessageReceiver
                 if (0 >= messageLength)
                 {
                     client.Logger.Error("Message length is something wrong, length =< 0");
+                    client.Close(false);
+
                     break;
                 }
 
@@ -135,7 +137,7 @@ public class MessageReceiver
 
                     client.Logger.Trace("Available: " + availLength);
 
-                    if(availLength == 0)
+                    if(availLength == 0 && se.SocketErrorCode != SocketError.ConnectionReset)
                     {
                         continue;
                     }

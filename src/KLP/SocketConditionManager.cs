@@ -269,6 +269,7 @@ namespace KLP
             catch (Exception e)
             {
                 this.client.Logger.Fatal(e.ToString());
+                SafeTimeCheckJoinable = false;
                 this.Deactivate();
             }
             finally

@@ -234,7 +234,8 @@ namespace KLP
                     } else {
                         client.Logger.Error ("Fail connecting");
                         socket.Close();
-                        socketConditionManager.Deactivate();
+                        if (urlQue.Count == 0)
+                            socketConditionManager.Deactivate();
                         Thread.Sleep (1);
                     }
                 } while (urlQue.Count > 0);
@@ -243,7 +244,7 @@ namespace KLP
                 if (e is UriFormatException) {
                     client.Logger.Error ("error occurred while parsing url");
                 }
-                if (socketConditionManager.IsEstablished ())
+                if (socket != null)
                     socket.Close ();
                 client.Logger.Trace (e.ToString ());
                 KLPEvent kevent;
@@ -252,6 +253,7 @@ namespace KLP
                 } else {
                     client.Logger.Error ("failed to make ErrorConnect message error");
                 }
+                SafeIsReconnect = false;
                 socketConditionManager.Deactivate ();
             } finally {
                 SafeConnectJoinable = false;
@@ -264,14 +266,14 @@ namespace KLP
             if (socketConditionManager.IsIdle()) {
                 return;
             }
-            sender.Stop();
+            sender?.Stop();
             try {
                 socket.Shutdown (SocketShutdown.Both);
                 socket.Close ();
             } catch (Exception e) {
                 client.Logger.Trace (e.ToString ());
             } finally {
-                receiver.Stop ();
+                receiver?.Stop ();
                 socketConditionManager.Deactivate ();
                 client.Logger.Trace (string.Format("Reconnect Flag : {0}", SafeIsReconnect));
                 KLPEvent kevent;

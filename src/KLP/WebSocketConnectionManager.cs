@@ -195,6 +195,7 @@ namespace KLP
                 } else {
                     client.Logger.Error ("failed to make ErrorConnect message error");
                 }
+                SafeIsReconnect = false;
                 socketConditionManager.Deactivate ();
             }
         }
@@ -231,7 +232,7 @@ namespace KLP
             if (socketConditionManager.IsIdle ()) {
                 return;
             }
-            sender.Stop ();
+            sender?.Stop ();
             try {
                 socket.Close ();
             } catch (Exception e) {

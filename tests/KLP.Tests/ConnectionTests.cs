@@ -1,5 +1,6 @@
-using System.Net;
+using System;
 using System.Net.Sockets;
+using System.Threading;
 using KLP;
 using Xunit;
 
@@ -36,10 +37,7 @@ namespace KLP.Tests
 		[Fact]
 		public void ConnectErrors()
 		{
-			TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
-			closed.Start();
-			int port = ((IPEndPoint)closed.LocalEndpoint).Port;
-			closed.Stop();
+			int port = StandIn.ClosedPort();
 
 			using (App app = new App())
 			{
@@ -60,6 +58,54 @@ namespace KLP.Tests
 				Assert.False(app.Client.Connect(new string[0]));
 				app.Connect(server.Tcp);
 				Assert.False(app.Client.Connect(server.Tcp));
+			}
+		}
+
+		[Fact]
+		public void WhileConnectingConnectIsRefusedAndCloseDisconnects()
+		{
+			using (SilentListener full = new SilentListener(true))
+			using (StandIn server = new StandIn())
+			{
+				string unanswered = "tcp://127.0.0.1:" + full.Port;
+				using (App app = new App())
+				{
+					Assert.True(app.Client.Connect(new[] { unanswered, unanswered, unanswered }));
+					Thread.Sleep(1500);
+					Assert.False(app.Client.Connect(server.Tcp));
+				}
+				using (App app = new App())
+				{
+					Assert.True(app.Client.Connect(unanswered));
+					app.Client.Close(false);
+					Assert.True(app.Next().EventType == KLPEventType.Disconnected || app.Next().EventType == KLPEventType.Disconnected);
+				}
+			}
+			using (App app = new App())
+			{
+				// The WebSocket's close waits for its connect, which ends when the listener goes.
+				using (SilentListener silent = new SilentListener(false))
+				{
+					Assert.True(app.Client.Connect("ws://127.0.0.1:" + silent.Port));
+					app.Client.Close(false);
+				}
+				Assert.True(app.Next().EventType == KLPEventType.Disconnected || app.Next().EventType == KLPEventType.Disconnected);
+			}
+		}
+
+		[Fact]
+		public void PeerResetIsAReceiveErrorThenADisconnect()
+		{
+			using (SilentListener peer = new SilentListener(false))
+			using (App app = new App())
+			{
+				Assert.True(app.Client.Connect("127.0.0.1", peer.Port));
+				Socket accepted = peer.Accept();
+				Assert.Equal(KLPEventType.Connected, app.Next().EventType);
+				accepted.LingerState = new LingerOption(true, 0);
+				accepted.Close();
+				Assert.Equal(KLPEventType.ErrorRecv, app.Next().EventType);
+				Assert.Equal(KLPEventType.Disconnected, app.Next().EventType);
 			}
 		}
 
@@ -108,6 +154,14 @@ namespace KLP.Tests
 				Assert.Equal(RemoveUserReason.ReconnectTimeOut, logout.Reason);
 				Assert.Equal(KLPEventType.Disconnected, app.NextConnectionEvent());
 			}
+			using (StandIn server = new StandIn())
+			using (App app = new App().Connect(server.Tcp))
+			{
+				app.Client.SafeEventCallback = e => { if (e.Message is NtfLogout) throw new InvalidOperationException(); };
+				app.Client.Pause(1);
+				app.Answer<NtfLogout>();
+				Assert.True(SpinWait.SpinUntil(app.Client.SocketConditionManager.IsIdle, 5000));
+			}
 		}
 	}
 
@@ -135,20 +189,12 @@ namespace KLP.Tests
 		[Fact]
 		public void SilentPeerIsDisconnected()
 		{
-			TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
-			silent.Start();
-			try
+			using (SilentListener silent = new SilentListener(false))
+			using (App app = new App())
 			{
-				using (App app = new App())
-				{
-					Assert.True(app.Client.Connect("127.0.0.1", ((IPEndPoint)silent.LocalEndpoint).Port));
-					Assert.Equal(KLPEventType.Connected, app.Next().EventType);
-					Assert.Equal(KLPEventType.Disconnected, app.Next(16).EventType);
-				}
-			}
-			finally
-			{
-				silent.Stop();
+				Assert.True(app.Client.Connect("127.0.0.1", silent.Port));
+				Assert.Equal(KLPEventType.Connected, app.Next().EventType);
+				Assert.Equal(KLPEventType.Disconnected, app.Next(16).EventType);
 			}
 		}
 	}

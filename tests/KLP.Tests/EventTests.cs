@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Threading.Tasks;
 using KLP;
 using Xunit;
@@ -57,6 +58,18 @@ namespace KLP.Tests
 				client.PopEvent();
 			}
 			Assert.Same(last, client.PopEvent());
+		}
+
+		[Fact]
+		public void ErrorEventsOfOtherExceptionsCarryCodeOne()
+		{
+			foreach (KLPEventType type in new[] { KLPEventType.ErrorRecv, KLPEventType.ErrorSend })
+			{
+				Assert.True(KLPEventFactory.MakeKLPEvent(type, new IOException("broken pipe"), out KLPEvent klpEvent));
+				Assert.Equal(type, klpEvent.EventType);
+				Assert.Equal(1, klpEvent.Error.code);
+				Assert.Equal("broken pipe", klpEvent.Error.msg);
+			}
 		}
 
 		[Fact]

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using KLP;
 using KLPServer;
@@ -59,7 +61,48 @@ namespace KLP.Tests
 
 		public int Count(string fragment) => lines.Count(l => l.Contains(fragment));
 
+		/// <summary>
+		/// A port the system picked and that nothing listens on now.
+		/// </summary>
+		public static int ClosedPort()
+		{
+			using (SilentListener listener = new SilentListener(false))
+			{
+				return listener.Port;
+			}
+		}
+
 		public void Dispose() => Server.Stop();
+	}
+
+	/// <summary>
+	/// A listener on a port the system picks that accepts nothing and says nothing. Its backlog
+	/// holds one connection; when full, that one is taken at once, so a further connect waits
+	/// unanswered.
+	/// </summary>
+	public sealed class SilentListener : IDisposable
+	{
+		private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+		private readonly Socket filler = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+
+		public SilentListener(bool full)
+		{
+			listener.Start(0);
+			if (full)
+			{
+				filler.Connect(IPAddress.Loopback, Port);
+			}
+		}
+
+		public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
+
+		public Socket Accept() => listener.AcceptSocket();
+
+		public void Dispose()
+		{
+			filler.Close();
+			listener.Stop();
+		}
 	}
 
 	/// <summary>
