@@ -76,9 +76,9 @@ namespace KLP.Tests
 	}
 
 	/// <summary>
-	/// A listener on a port the system picks that accepts nothing and says nothing. Its backlog
-	/// holds one connection; when full, that one is taken at once, so a further connect waits
-	/// unanswered.
+	/// A listener on a port the system picks that says nothing and accepts only when asked. Its
+	/// backlog holds one connection; when full, that one is taken at once, so a further connect
+	/// waits unanswered.
 	/// </summary>
 	public sealed class SilentListener : IDisposable
 	{
