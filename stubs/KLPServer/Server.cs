@@ -79,7 +79,7 @@ namespace KLPServer
 			}
 		}
 
-		private static int FreePort()
+		public static int FreePort()
 		{
 			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
 			listener.Start();

@@ -37,7 +37,7 @@ namespace KLP.Tests
 		[Fact]
 		public void ConnectErrors()
 		{
-			int port = StandIn.ClosedPort();
+			int port = KLPServer.Server.FreePort();
 
 			using (App app = new App())
 			{

@@ -61,17 +61,6 @@ namespace KLP.Tests
 
 		public int Count(string fragment) => lines.Count(l => l.Contains(fragment));
 
-		/// <summary>
-		/// A port the system picked and that nothing listens on now.
-		/// </summary>
-		public static int ClosedPort()
-		{
-			using (SilentListener listener = new SilentListener(false))
-			{
-				return listener.Port;
-			}
-		}
-
 		public void Dispose() => Server.Stop();
 	}
 
