@@ -57,7 +57,7 @@ namespace KLP
 		{
 			// With fewer than 4 bytes left, the two 16-bit header fields can't be read, so it
 			// returns null instead of a partial frame.
-			if (fromStream.Length - fromStream.Position < 4)
+			if (fromStream.Length - fromStream.Position < KLPAttributes.HeaderSize)
 			{
 				return null;		
 			}

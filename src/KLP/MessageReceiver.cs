@@ -9,7 +9,7 @@ namespace KLP
 {
 public class MessageReceiver
 {
-    private byte[] buffer = new byte[512000];
+    private byte[] buffer = new byte[KLPAttributes.MaxMessageSize];
 
     public MessageReceiver(KLPClient client, SocketConditionManager conditionManager, Socket socket)
     {

@@ -6,9 +6,9 @@ using Thrift.Protocol;
 namespace KLP {
     class Utils {
         public static bool IsExpiredMilliSecondsFromNow (DateTime dateTime, long time) {
-            TimeSpan sa = DateTime.Now.Subtract (dateTime);
-            TimeSpan sb = new TimeSpan (time * 10L * 1000L);
-            return (sa > sb);
+            TimeSpan elapsed = DateTime.Now.Subtract (dateTime);
+            TimeSpan limit = new TimeSpan (time * TimeSpan.TicksPerMillisecond);
+            return (elapsed > limit);
         }
     }
 }

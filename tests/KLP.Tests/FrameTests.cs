@@ -23,12 +23,12 @@ namespace KLP.Tests
 		public void RequestGoesOutWrappedAndAnswerFrameComesBackAsEvent()
 		{
 			Datagram request = MessageSerializer.Serialize(new ReqCategoryList { Key = 7 });
-			Assert.Equal(1, request.Category);
+			Assert.Equal((short)bridetia.klp.protocol.MessageCategory.kClientToUserGateway, request.Category);
 			Assert.Equal((short)cug.MessageType.kForwardMessage, request.Type);
 			cug.ForwardMessage forward = Read<cug.ForwardMessage>(request);
 			Assert.Equal(bridetia.klp.protocol.Constants.kLobbyServer, forward.Server_type);
 			Datagram inner = Datagram.Deserialize(forward.Enveloped_message, forward.Enveloped_message.Length);
-			Assert.Equal(3, inner.Category);
+			Assert.Equal((short)bridetia.klp.protocol.MessageCategory.kClientToLobby, inner.Category);
 			Assert.Equal(7, Read<clo.ReqCategoryList>(inner).Request_key);
 
 			loc.AnsCategoryList answer = new loc.AnsCategoryList();
@@ -37,8 +37,8 @@ namespace KLP.Tests
 			answer.Categories = new System.Collections.Generic.List<loc.CategoryInfo> { new loc.CategoryInfo { Category_id = 2, Title = "Versus", Max_user_count = 4 } };
 			ugc.ForwardMessage wrapped = new ugc.ForwardMessage();
 			wrapped.Server_type = bridetia.klp.protocol.Constants.kLobbyServer;
-			wrapped.Enveloped_message = Datagram.Serialize(Serializer.Serialize(4, (short)loc.MessageType.kAnsCategoryList, answer));
-			Datagram frame = Serializer.Serialize(2, (short)ugc.MessageType.kForwardMessage, wrapped);
+			wrapped.Enveloped_message = Datagram.Serialize(Serializer.Serialize((short)bridetia.klp.protocol.MessageCategory.kLobbyToClient, (short)loc.MessageType.kAnsCategoryList, answer));
+			Datagram frame = Serializer.Serialize((short)bridetia.klp.protocol.MessageCategory.kUserGatewayToClient, (short)ugc.MessageType.kForwardMessage, wrapped);
 			Obfuscation.Obfuscate(frame.GetBody(), frame.GetBody().Length, 0, 3);
 			byte[] bytes = Datagram.Serialize(frame);
 
