@@ -22,13 +22,13 @@ namespace KLP
 		public static int ToThriftServer(Int16 category)
 		{
 			try {
-				bridetia.klp.protocol.MessageCategory category1 = (bridetia.klp.protocol.MessageCategory) System.Enum.ToObject(
+				bridetia.klp.protocol.MessageCategory thriftCategory = (bridetia.klp.protocol.MessageCategory) System.Enum.ToObject(
 					typeof(bridetia.klp.protocol.MessageCategory), category);
 				if (category.Equals (typeof(bridetia.klp.protocol.MessageCategory))) {
 					return -1;
 				}
 
-				switch (category1) {
+				switch (thriftCategory) {
 				case bridetia.klp.protocol.MessageCategory.kClientToLobby:
 					return bridetia.klp.protocol.Constants.kLobbyServer;
 				case bridetia.klp.protocol.MessageCategory.kClientToRoom:
@@ -69,14 +69,14 @@ namespace KLP
 			// The direction comes from the source and target types. Going from a protocol enum to
 			// an app enum strips the first character (kClientToLobby becomes ClientToLobby), the
 			// reverse adds 'k', and a conversion within the same side keeps the name.
-			bool isKLPToThrift = IsThriftType(origin.GetType()) && !IsThriftType(type);
-			bool isThriftToKLP = !IsThriftType(origin.GetType()) && IsThriftType(type);
+			bool isThriftToKLP = IsThriftType(origin.GetType()) && !IsThriftType(type);
+			bool isKLPToThrift = !IsThriftType(origin.GetType()) && IsThriftType(type);
 
-			if (isKLPToThrift)
+			if (isThriftToKLP)
 			{
 				return ToKLPName (originEnumStr);
 			}
-			else if (isThriftToKLP)
+			else if (isKLPToThrift)
 			{
 				return ToThriftName (originEnumStr);
 			} else {

@@ -18,15 +18,15 @@ namespace KLP
 		public static bool IsSupported()
 		{
 			if (!isSupport.HasValue) {
-				isSupport = IsSuportedGZip ();
+				isSupport = IsSupportedGZip ();
 			}
 
 			return isSupport.Value;
 		}
 
-		private static bool IsSuportedGZip()
+		private static bool IsSupportedGZip()
 		{
-			bool configIsSet = false;
+			bool supported = false;
 
 			byte[] tmpData = System.Text.Encoding.UTF8.GetBytes ("helloworld");
 			try {
@@ -36,15 +36,15 @@ namespace KLP
 				// The result stays false if compressing throws, or if the output lacks the
 				// two-byte gzip signature.
 				if (compressedData.Length > 2 &&
-					compressedData[0] == (byte) 0x1F &&
-					compressedData[1] == (byte) 0x8B) {
-					configIsSet = true;
+					compressedData[0] == 0x1F &&
+					compressedData[1] == 0x8B) {
+					supported = true;
 				}
 
 			} catch (Exception) {
 			}
 
-			return configIsSet;
+			return supported;
 		}
 
 		public static byte[] CompressGZip(byte[] src)

@@ -29,12 +29,12 @@ public abstract class Logger
 		if (level <= logLevel)
 		{
 			DateTime asOfTime = System.DateTime.Now;
-			StackTrace castTrace = new StackTrace(true);
+			StackTrace stackTrace = new StackTrace(true);
 
 			string logString = "";
-			if(castTrace.FrameCount > 2)
+			if(stackTrace.FrameCount > 2)
 			{
-				StackFrame frame = castTrace.GetFrame(2);
+				StackFrame frame = stackTrace.GetFrame(2);
 				logString = level.ToString() + "\t=>\t" + asOfTime.ToLongTimeString() + ", " + frame.GetMethod().ToString() + " : " + log + "\n";
 			} else {
 				logString = level.ToString() + "\t=>\t" + asOfTime.ToLongTimeString() + " : " + log + "\n";
@@ -86,8 +86,7 @@ public class LoggerUtil
 
 	public static LogLevel ParseLogLevel(string logLevelString)
     {
-		string setString = logLevelString;
-		if (setString != null)
+		if (logLevelString != null)
 		{
 			if(parseLogLevel == null)
 			{
@@ -105,7 +104,7 @@ public class LoggerUtil
 			}
 
 			int arg;
-			if (parseLogLevel.TryGetValue(setString, out arg))
+			if (parseLogLevel.TryGetValue(logLevelString, out arg))
 			{
 				switch(arg) {
 				case 0 : return LogLevel.Print;
