@@ -198,8 +198,7 @@ namespace KLP
                     klpEvent = null;
                     return false;
                 }
-                Exception recvExceptinoT = (Exception) extraInfo;
-                result.SetErrorReceiveEvent(recvExceptinoT);
+                result.SetErrorReceiveEvent((Exception) extraInfo);
                 return true;
             case KLPEventType.ErrorSend:
                 if(extraInfo == null)
@@ -207,8 +206,7 @@ namespace KLP
                     klpEvent = null;
                     return false;
                 }
-                Exception sendExceptionT = (Exception) extraInfo;
-                result.SetErrorSendEvent(sendExceptionT);
+                result.SetErrorSendEvent((Exception) extraInfo);
                 return true;
             case KLPEventType.ErrorConnect:
                 if(extraInfo == null)
@@ -216,8 +214,7 @@ namespace KLP
                     klpEvent = null;
                     return false;
                 }
-                Exception connExceptionT = (Exception) extraInfo;
-                result.SetErrorConnectEvent(connExceptionT);
+                result.SetErrorConnectEvent((Exception) extraInfo);
                 return true;
             default:
                 klpEvent = null;

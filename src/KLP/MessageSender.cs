@@ -151,8 +151,7 @@ public class MessageSender
 
     private void PrepareLengthFieldOfStream(NetOrderStream stream)
     {
-        int tempBuffer = 0;
-        stream.Write(tempBuffer);
+        stream.Write(0);
     }
 
     private void WriteLengthOfStream(NetOrderStream stream)

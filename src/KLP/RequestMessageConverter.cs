@@ -65,18 +65,18 @@ namespace KLP
 
                 case MessageCategory.ContentsToContents:
                     {
-                        var r = request as ReqContents;
+                        var contentsRequest = request as ReqContents;
                         type = (short)EnumConverter.GetEnum<bridetia.klp.protocol.contents_to_contents.MessageType>(request.MessageType);
                         thriftMessage = ThriftFactory.RequestThriftMessage(category, type);
-                        return ProcessContentsToContentsMessage(r, ref thriftMessage);
+                        return ProcessContentsToContentsMessage(contentsRequest, ref thriftMessage);
                     }
 
                 case MessageCategory.ClientToFriends:
                     {
-                        var r = request as ReqFriends;
+                        var friendsRequest = request as ReqFriends;
                         type = (short)EnumConverter.GetEnum<bridetia.klp.protocol.client_to_friends.MessageType>(request.MessageType);
                         thriftMessage = ThriftFactory.RequestThriftMessage(category, type);
-                        return ProcessBackendServerMessage(r, ref thriftMessage);
+                        return ProcessBackendServerMessage(friendsRequest, ref thriftMessage);
                     }
                 default:
                     thriftMessage = null;
@@ -104,7 +104,7 @@ namespace KLP
                         Pong pongMessage = privateMessage as Pong;
 
                         requestMessage.Request_key = (int)pongMessage.Key;
-                        requestMessage.Time_stamp = (long)pongMessage.TimeStamp;
+                        requestMessage.Time_stamp = pongMessage.TimeStamp;
                     }
                     return true;
 
@@ -114,7 +114,7 @@ namespace KLP
                         ForwardMessage forwardMessage = privateMessage as ForwardMessage;
 
                         requestMessage.Enveloped_message = forwardMessage.ContentsMessage;
-                        requestMessage.Server_type = (int)forwardMessage.ServerType;
+                        requestMessage.Server_type = forwardMessage.ServerType;
                     }
                     return true;
 
@@ -131,17 +131,13 @@ namespace KLP
                 case PrivateMessageType.NtfPause:
                     {
                         bridetia.klp.protocol.client_to_user_gateway.NtfPause requestMessage = thriftMessage as bridetia.klp.protocol.client_to_user_gateway.NtfPause;
-                        var p = privateMessage as NtfPause;
+                        var pauseMessage = privateMessage as NtfPause;
 
-                        requestMessage.Pause_time_sec = (int)p.PauseTime;
+                        requestMessage.Pause_time_sec = (int)pauseMessage.PauseTime;
                     }
                     return true;
 
                 case PrivateMessageType.NtfResume:
-                    {
-                        bridetia.klp.protocol.client_to_user_gateway.NtfResume requestMessage = thriftMessage as bridetia.klp.protocol.client_to_user_gateway.NtfResume;
-                        var p = privateMessage as NtfResume;
-                    }
                     return true;
 
                 default:

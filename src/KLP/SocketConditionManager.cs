@@ -220,11 +220,8 @@ namespace KLP
 
                         var logoutMsg = new NtfLogout();
                         logoutMsg.Reason = RemoveUserReason.ReconnectTimeOut;
-                        KLPEvent netEvent = null;
-
-                        bool isMade = KLPEventFactory.MakeKLPEvent(KLPEventType.RecvMessage, logoutMsg, out netEvent);
-
-                        if (isMade == true)
+                        KLPEvent netEvent;
+                        if (KLPEventFactory.MakeKLPEvent(KLPEventType.RecvMessage, logoutMsg, out netEvent))
                         {
                             this.client.PushEvent(netEvent);
                         }

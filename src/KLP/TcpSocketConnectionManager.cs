@@ -124,8 +124,7 @@ namespace KLP
         public void EndTryConnect (object result)
         {
             try {
-                IAsyncResult async = (IAsyncResult)result;
-                socket.EndConnect (async);
+                socket.EndConnect ((IAsyncResult)result);
             } catch (Exception e) {
                 client.Logger.Fatal (e.ToString ());
             }
