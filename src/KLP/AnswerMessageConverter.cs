@@ -147,7 +147,7 @@ namespace KLP
 					{
 						var recv = thrift as kwg.NtfLeaveRoom;
 						var ans = new NtfLeaveRoom();
-						ans.Reason = EnumConverter.GetEnum<RemoveUserReason>(recv.Reason);
+						ans.Reason = (RemoveUserReason)recv.Reason;
 
 						return ans;
 					}
@@ -155,7 +155,7 @@ namespace KLP
 					{
 						var recv = thrift as kwg.NtfLogout;
 						var ans = new NtfLogout();
-						ans.Reason = EnumConverter.GetEnum<RemoveUserReason>(recv.Reason);
+						ans.Reason = (RemoveUserReason)recv.Reason;
 
 						return ans;
 					}

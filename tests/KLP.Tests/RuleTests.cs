@@ -1,6 +1,7 @@
 using KLP;
 using Xunit;
 using perr = bridetia.klp.protocol.error;
+using kwg = bridetia.klp.protocol.user_gateway_to_client;
 
 namespace KLP.Tests
 {
@@ -13,6 +14,16 @@ namespace KLP.Tests
 			Assert.Equal(ErrorCode.NotExist, notExist.Code);
 			Assert.Equal("no room", notExist.ErrorString);
 			Assert.Equal(ErrorCode.Internal, ErrorConverter.Convert(new perr.Error { Error_code = perr.ErrorCode.kNoExistUser }).Code);
+		}
+
+		[Fact]
+		public void KickReasonOfReconnectTimeoutReachesTheApp()
+		{
+			short category = (short)bridetia.klp.protocol.MessageCategory.kUserGatewayToClient;
+			var logout = (NtfLogout)AnswerMessageConverter.ConvertToKLPMessage(new kwg.NtfLogout { Reason = bridetia.klp.protocol.RemoveUserReason.kReconnectTimeout }, category, (short)kwg.MessageType.kNtfLogout);
+			var leave = (NtfLeaveRoom)AnswerMessageConverter.ConvertToKLPMessage(new kwg.NtfLeaveRoom { Reason = bridetia.klp.protocol.RemoveUserReason.kReconnectTimeout }, category, (short)kwg.MessageType.kNtfLeaveRoom);
+			Assert.Equal(RemoveUserReason.ReconnectTimeOut, logout.Reason);
+			Assert.Equal(RemoveUserReason.ReconnectTimeOut, leave.Reason);
 		}
 
 		[Fact]
